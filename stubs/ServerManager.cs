@@ -1,6 +1,5 @@
-// Stand-in for IIS's Microsoft.Web.Administration, which can't be had here: ServerManager reads
-// the sites and bindings of the applicationHost.config file that APPHOST_CONFIG names, and
-// throws, as where IIS is not installed, when the variable is unset or the file is missing.
+// Stand-in for IIS's Microsoft.Web.Administration: ServerManager reads the sites of the
+// applicationHost.config that APPHOST_CONFIG names, and throws, as without IIS, where it can't.
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
